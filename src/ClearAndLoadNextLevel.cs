@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class ClearAndLoadNextLevel : MonoBehaviour 
+{
+	// Use this for initialization
+	void Start () 
+	{
+        Debug.Log("start uclear and load");
+
+        Debug.Log("load next level");
+
+	}
+	
+	void FixedUpdate () 
+	{
+	
+	}
+}
