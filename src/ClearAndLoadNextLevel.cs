@@ -8,6 +8,7 @@ public class ClearAndLoadNextLevel : MonoBehaviour
         Debug.Log("start uclear and load");
 
         Debug.Log("load next level");
+        Application.LoadLevel(Application.loadedLevel + 1);
 
 	}
 	
