@@ -77,7 +77,7 @@ public class IAPManager : MonoBehaviour
         {
             if (id == productList[i].id)
             {
-                PlayerPrefs.SetInt(GameType + "Money", money += productList[i].money);
+                PlayerPrefs.SetInt(GameType + "Money", money = PlayerPrefs.GetInt(GameType + "Money") + productList[i].money);
                 Player.Instance.AddExperience(productList[i].money, 1f);
             }
 
@@ -89,7 +89,7 @@ public class IAPManager : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("RateReward", 0) == 0)
         {
-            PlayerPrefs.SetInt(GameType + "Money", money += 2000);
+            PlayerPrefs.SetInt(GameType + "Money", money = PlayerPrefs.GetInt(GameType + "Money") + 2000);
             this.cashText.text = money.ToString();
             PlayerPrefs.SetInt("RateReward", 1);
         }
@@ -134,6 +134,7 @@ public class IAPManager : MonoBehaviour
     public void HideIAPPanel()
     {
         IAPPanel.SetActive(false);
+        AudioListener.volume = 1f;
         GuiManager.GuiControls.Show();
 
         Player.Instance.StopMove(false);

@@ -36,22 +36,21 @@ public class Tests
 		Assert.True(GuiManager.GuiControls.controls.activeSelf);
 		Assert.False(Player.Instance.stopped);
 		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(1f, AudioListener.volume);
 		Assert.Equal(E_GameState.Game, Game.Instance.GameState);
 	}
 
 	[Fact]
 	public void OnlyPaidPurchaseOfKnownPackGivesCoinsOnce()
 	{
-		iap.OpenIAPPanel();
-		int money = iap.money;
+		int money = 500;
+		PlayerPrefs.SetInt("StoryMoney", money);
 		float experience = Player.Instance.experience;
 		iap.BuyProduct(2);
-		Assert.Equal(money, iap.money);
 		OpenIAB.paid = true;
 		iap.BuyProduct(2);
 		iap.BuyProduct(9);
 		OpenIAB.paid = false;
-		iap.HideIAPPanel();
 		Assert.Equal(money + 3000, PlayerPrefs.GetInt("StoryMoney"));
 		Assert.Equal((money + 3000).ToString(), iap.cashText.text);
 		Assert.Equal(experience + 3000, Player.Instance.experience);
@@ -60,7 +59,8 @@ public class Tests
 	[Fact]
 	public void RateRewardIsGivenOnce()
 	{
-		int money = iap.money;
+		int money = 500;
+		PlayerPrefs.SetInt("StoryMoney", money);
 		iap.RateReward();
 		iap.RateReward();
 		Assert.Equal(money + 2000, PlayerPrefs.GetInt("StoryMoney"));
